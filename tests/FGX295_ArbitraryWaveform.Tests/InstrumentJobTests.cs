@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using NationalInstruments.VisaNS;
 using Xunit;
 
@@ -17,10 +18,10 @@ namespace FGX295_ArbitraryWaveform.Tests
             return driver;
         }
 
-        static bool InstrumentControlsEnabled(FormDriver driver)
+        static bool[] InstrumentControlsEnabled(FormDriver driver)
         {
-            return driver["NiVisa_Cutting_bt"].Enabled && driver["NiVisa_Send_bt"].Enabled && driver["NiVisa_Receive_bt"].Enabled
-                && driver["NiVisa_Fgx295_On_bt"].Enabled && driver["NiVisa_Fgx295_Off_bt"].Enabled;
+            return new[] { "NiVisa_Cutting_bt", "NiVisa_Send_bt", "NiVisa_Receive_bt", "NiVisa_Fgx295_On_bt", "NiVisa_Fgx295_Off_bt" }
+                .Select(control => driver[control].Enabled).ToArray();
         }
 
         [Fact]
@@ -29,7 +30,7 @@ namespace FGX295_ArbitraryWaveform.Tests
             using (FormDriver driver = new FormDriver()) {
                 driver.Click("NiVisa_Connect_bt_Click");
                 Assert.Equal(Resource, driver["NiVisa_UsbId_lbl"].Text);
-                Assert.True(InstrumentControlsEnabled(driver));
+                Assert.DoesNotContain(false, InstrumentControlsEnabled(driver));
                 Assert.False(driver["GraphSendData_grp"].Enabled);
                 driver.LoadSample();
                 Assert.True(driver["GraphSendData_grp"].Enabled);
@@ -37,7 +38,8 @@ namespace FGX295_ArbitraryWaveform.Tests
 
                 driver.Click("NiVisa_Cutting_bt_Click");
                 Assert.Equal("", driver["NiVisa_UsbId_lbl"].Text);
-                Assert.False(InstrumentControlsEnabled(driver) || driver["NiVisa_Cutting_bt"].Enabled || driver["GraphSendData_grp"].Enabled);
+                Assert.DoesNotContain(true, InstrumentControlsEnabled(driver));
+                Assert.False(driver["GraphSendData_grp"].Enabled);
 
                 // .NET deletes a variable set empty, so the only instrument here is one that is not on USB.
                 Environment.SetEnvironmentVariable("VISA_STUB_RESOURCES", "GPIB0::1::INSTR");
@@ -47,7 +49,7 @@ namespace FGX295_ArbitraryWaveform.Tests
                     Environment.SetEnvironmentVariable("VISA_STUB_RESOURCES", null);
                 }
                 Assert.Equal("", driver["NiVisa_UsbId_lbl"].Text);
-                Assert.False(driver["NiVisa_Cutting_bt"].Enabled || driver["NiVisa_Send_bt"].Enabled);
+                Assert.DoesNotContain(true, InstrumentControlsEnabled(driver));
             }
         }
 
