@@ -822,6 +822,7 @@ namespace FGX295_ArbitraryWaveform
         {
             // All drawing helpers draw to GraphBVcont, so the target page must be chosen before
             // calling them. Page 0 is the axis box and page 1 is the data plot.
+            if (GraphBVcont != null) { GraphBVcont.Dispose(); }
             if (mode == 0) {
                 GraphBVcont = Graphics.FromImage(GraphBoxBmp);
             } else {
@@ -1101,7 +1102,7 @@ namespace FGX295_ArbitraryWaveform
                 // UsbData_Write clears this label when the write fails and closes the session, so
                 // an empty label here means the binary block must not be sent.
                 if (NiVisa_UsbId_lbl.Text.Length == 0) { return false; }
-                UsbData_ByteWrite(ref byteSCPI);
+                if (!UsbData_ByteWrite(ref byteSCPI)) { return false; }
 
                 return true;
             } catch {
@@ -1202,6 +1203,7 @@ namespace FGX295_ArbitraryWaveform
         private void NiVisa_Connect_bt_Click(object sender, EventArgs e)
         {
             NiVisa_UsbId_lbl.Text = "";
+            if (s_mbSession != null) { s_mbSession.Dispose(); }
             UsbConnectListSet();
             string str;
             for (int i = 0; i < NiVisa_UsbIdList_lst.Items.Count; i++) {
@@ -1257,6 +1259,7 @@ namespace FGX295_ArbitraryWaveform
                     chk = (1 <= str.IndexOf("FGX-295")) ? true : false;
                 } catch { chk = false; }
             } finally { Cursor.Current = Cursors.Default; }
+            if (!chk) { s_mbSession.Dispose(); }
             return chk;
         }
 
