@@ -1143,16 +1143,16 @@ namespace FGX295_ArbitraryWaveform
                 }
 
                 // The order of the two writes depends on the new levels. The current level on the
-                // far side is moved first only when the new value would cross it, so HIGH stays
-                // above LOW after every single command.
+                // far side is moved first only when the new value would reach or cross it, so HIGH
+                // stays above LOW after every single command.
                 if (-ldat < hdat) {
-                    if (hdat < wk_low) {
+                    if (hdat <= wk_low) {
                         Fgx295_HighLow_VoltSet(0, ldat);     // Fgx295にLOW電圧を内部保存
                     }
                     Fgx295_HighLow_VoltSet(1, hdat);     // Fgx295にHigh電圧を内部保存
                     Fgx295_HighLow_VoltSet(0, ldat);     // Fgx295にLOW電圧を内部保存
                 } else {
-                    if (wk_high < ldat) {
+                    if (wk_high <= ldat) {
                         Fgx295_HighLow_VoltSet(1, hdat);     // Fgx295にHigh電圧を内部保存
                     }
                     Fgx295_HighLow_VoltSet(0, ldat);     // Fgx295にLOW電圧を内部保存

@@ -91,7 +91,7 @@ namespace FGX295_ArbitraryWaveform.Tests
         public void ParameterSendSetsLevelsThatCrossTheCurrentOnesAndTheFrequency()
         {
             using (FormDriver driver = Connected()) {
-                foreach (double[] levels in new[] { new double[] { 5, 2, 1, 0 }, new double[] { -6, -8, -1, -3 } }) {
+                foreach (double[] levels in new[] { new double[] { 5, 2, 1, 0 }, new double[] { -6, -8, -1, -3 }, new double[] { 2, 1, 1, 0 }, new double[] { -1, -2, 0, -1 } }) {
                     Instrument.High = levels[0];
                     Instrument.Low = levels[1];
                     driver["VoltHighDat_txt"].Text = levels[2].ToString();
