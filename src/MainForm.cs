@@ -754,8 +754,8 @@ namespace FGX295_ArbitraryWaveform
             // the minimum sits at the bottom.
             double ys = 160.0 / (double)(max_data - min_data);
             xl = xp = 0.0;
-            max_data = min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
             try {
+                max_data = min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
                 for (st_no = 0; st_no < datano; st_no++) {
                     xp = (double)(st_no * xs);
                     min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;

@@ -173,6 +173,10 @@ namespace FGX295_ArbitraryWaveform.Tests
                 driver.Field<CheckBox>("GraphInterpolation_chk").Checked = false;
                 driver.Click("GraphInterpolation_chk_Click");
                 Assert.Equal(steps, Pixels(plot));
+
+                driver.Field<CheckBox>("GraphInterpolation_chk").Checked = true;
+                driver.Grid[0, 1].Value = "x";
+                Assert.StartsWith("2行目に実数値に変換できないデータがあります。", driver.Messages(() => driver.Click("GraphDataUpdate_bt_Click")));
             }
         }
 
