@@ -1085,12 +1085,11 @@ namespace FGX295_ArbitraryWaveform
                     nvc = double.Parse(CsvDataTbl_dgv[pos, ndx].Value.ToString());
                     nvc = (nvc - min_data) * wk_min_data;
                     nvc -= 8191.0;
-                    // The cast to short truncates toward zero; the clamps that follow keep every
-                    // code within -8191..8191 even when a sample lies outside the min/max used for
-                    // scaling.
+                    // The clamps keep every code within -8191..8191 even when a sample lies outside
+                    // the min/max used for scaling, and the cast to short then truncates toward zero.
+                    if (nvc < -8191) { nvc = -8191; }
+                    if (8191 < nvc) { nvc = 8191; }
                     nv = (short)(nvc);
-                    if (nv < -8191) { nv = -8191; }
-                    if (8191 < nv) { nv = 8191; }
                     // Each sample goes out as two bytes, high byte first, matching the "FORM:BORD
                     // NORM" command sent just before the block.
                     byteSCPI[i] = (byte)(nv >> 8);                                   // 配列データの代入／上位ビット代入

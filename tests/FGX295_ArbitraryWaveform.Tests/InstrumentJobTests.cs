@@ -71,6 +71,11 @@ namespace FGX295_ArbitraryWaveform.Tests
                 Assert.InRange(Instrument.Samples[0], -1, 1);
                 Assert.InRange(Instrument.Samples[1], -2731, -2729);
                 Assert.InRange(Instrument.Samples[2], 2729, 2731);
+
+                // A cell edited after the load to far beyond the scaling range is sent as the top of the range.
+                driver.Grid[0, 3].Value = "200";
+                driver.Click("PatternDataSend_bt_Click");
+                Assert.Equal(8191, Instrument.Samples[2]);
             }
         }
 
