@@ -84,14 +84,14 @@ namespace FGX295_ArbitraryWaveform
 
             // Treats the connection as live only when the USB resource label holds more than 10
             // characters; the send and control buttons follow that test.
-            bool connect = (10 < NiVisa_UsbId_lbl.Text.Length) ? true : false;
+            bool connect = 10 < NiVisa_UsbId_lbl.Text.Length;
             NiVisa_Cutting_bt.Enabled = connect;
             NiVisa_Send_bt.Enabled = connect;
             NiVisa_Receive_bt.Enabled = connect;
             NiVisa_Fgx295_On_bt.Enabled = connect;
             NiVisa_Fgx295_Off_bt.Enabled = connect;
             // The send group is enabled only when a device is connected and the data is valid.
-            GraphSendData_grp.Enabled = (NiVisa_Cutting_bt.Enabled == true) ? mode : false;
+            GraphSendData_grp.Enabled = NiVisa_Cutting_bt.Enabled && mode;
             PatternDataSend_bt.Enabled = GraphSendData_grp.Enabled;
             PeriodDataViewSet();
         }
@@ -103,7 +103,7 @@ namespace FGX295_ArbitraryWaveform
         {
             // An empty data count means no valid column, so the graph and send controls stay
             // disabled.
-            bool mode = (SelectMaxData_Get(0).Length == 0) ? false : true;
+            bool mode = SelectMaxData_Get(0).Length != 0;
             GraphUpDateButtonChk(mode);
         }
 
@@ -135,7 +135,7 @@ namespace FGX295_ArbitraryWaveform
                 CsvDataFile_txt.Text = str.Substring(cnt + 1);
             } else {
                 CsvDataFolder_txt.Text = "";
-                CsvDataFile_txt.Text = str.ToString();
+                CsvDataFile_txt.Text = str;
             }
         }
 //
@@ -152,7 +152,7 @@ namespace FGX295_ArbitraryWaveform
             fbd.SelectedPath = str;
             fbd.ShowNewFolderButton = true;
             if (fbd.ShowDialog(this) != DialogResult.OK) {
-                return ("");
+                return "";
             }
             return fbd.SelectedPath; 
         }
@@ -175,7 +175,7 @@ namespace FGX295_ArbitraryWaveform
             ofd.CheckFileExists = true;
             ofd.CheckPathExists = true;
             if (ofd.ShowDialog() == DialogResult.OK) {
-                return ofd.FileName.ToString();
+                return ofd.FileName;
             }
             return "";
         }
@@ -243,7 +243,7 @@ namespace FGX295_ArbitraryWaveform
             }
             csv_fname += CsvDataFile_txt.Text;
 
-            if ((csv_fname.Length) == 0) {
+            if (csv_fname.Length == 0) {
                 MessageBox.Show("フルパス名でcsvファイル設定して下さい。", msg, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -752,12 +752,12 @@ namespace FGX295_ArbitraryWaveform
             double xs = 500.0 / (datano - 1);
             // 160 px spans the min to max range, and y is drawn as 161 minus the scaled value, so
             // the minimum sits at the bottom.
-            double ys = 160.0 / (double)(max_data - min_data);
+            double ys = 160.0 / (max_data - min_data);
             xl = xp = 0.0;
             try {
                 max_data = min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
                 for (st_no = 0; st_no < datano; st_no++) {
-                    xp = (double)(st_no * xs);
+                    xp = st_no * xs;
                     min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
                     GraphLine(xp, 161 - min_data, xl, 161 - max_data, 1, 2);   // データグラフ表示
                     xl = xp;
@@ -789,12 +789,12 @@ namespace FGX295_ArbitraryWaveform
             }
             double thedata = min_data;
             double xs = 500.0 / datano;
-            double ys = 160.0 / (double)(max_data - min_data);
+            double ys = 160.0 / (max_data - min_data);
             max_data = 0;
             try {
                 for (st_no = 0; st_no < datano; st_no++) {
-                    xp = (double)(st_no * xs);
-                    xl = (double)((st_no + 1) * xs);
+                    xp = st_no * xs;
+                    xl = (st_no + 1) * xs;
                     min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
                     // A vertical riser joins each step to the previous level, except on the first
                     // sample.
@@ -859,7 +859,7 @@ namespace FGX295_ArbitraryWaveform
         {
             // The ones digit gives the pen width and the tens digit picks the dash style. Example:
             // 11 is a 1 px dashed line, and 1 or 2 is solid.
-            sPen.Width = (float)(line % 10);
+            sPen.Width = line % 10;
             sPen.Brush = GraphColor(color);
             switch(line/10) {
                 case 1:
@@ -1079,7 +1079,7 @@ namespace FGX295_ArbitraryWaveform
                 // Scale factor mapping the span from min to max onto 16382 steps, so min maps to
                 // -8191 and max to +8191 after the offset below. Example: min 0, max 5 gives
                 // 3276.4 per unit, and a sample of 2.5 becomes 8191 - 8191 = 0.
-                wk_min_data = (double)((8191.0 * 2) / (wk_max_data - min_data));
+                wk_min_data = (8191.0 * 2) / (wk_max_data - min_data);
 
                 while (0 < no) {
                     nvc = double.Parse(CsvDataTbl_dgv[pos, ndx].Value.ToString());
@@ -1089,7 +1089,7 @@ namespace FGX295_ArbitraryWaveform
                     // the min/max used for scaling, and the cast to short then truncates toward zero.
                     if (nvc < -8191) { nvc = -8191; }
                     if (8191 < nvc) { nvc = 8191; }
-                    nv = (short)(nvc);
+                    nv = (short)nvc;
                     // Each sample goes out as two bytes, high byte first, matching the "FORM:BORD
                     // NORM" command sent just before the block.
                     byteSCPI[i] = (byte)(nv >> 8);                                   // 配列データの代入／上位ビット代入
@@ -1255,7 +1255,7 @@ namespace FGX295_ArbitraryWaveform
                     string str = s_mbSession.Query("*IDN?\n");
                     // The device counts as found only when the *IDN? reply contains "FGX-295"
                     // after its first character.
-                    chk = (1 <= str.IndexOf("FGX-295")) ? true : false;
+                    chk = 1 <= str.IndexOf("FGX-295");
                 } catch { chk = false; }
             } finally { Cursor.Current = Cursors.Default; }
             if (!chk) { s_mbSession.Dispose(); }
@@ -1330,7 +1330,7 @@ namespace FGX295_ArbitraryWaveform
                 chk = true;
             } catch (Exception objException) {
                 // Show error message
-                MessageBox.Show((objException.Message));
+                MessageBox.Show(objException.Message);
                 // On any write failure the session is closed, so callers must check the return
                 // value or the label before they write again.
                 UsbSessionClose();
@@ -1346,7 +1346,7 @@ namespace FGX295_ArbitraryWaveform
                 chk = true;
             } catch (Exception objException) {
                 // Show error message
-                MessageBox.Show((objException.Message));
+                MessageBox.Show(objException.Message);
                 UsbSessionClose();
             }
             return chk;
@@ -1362,7 +1362,7 @@ namespace FGX295_ArbitraryWaveform
                 msg = s_mbSession.ReadString();
             } catch (Exception objException) {
                 // Show error message
-                MessageBox.Show((objException.Message));
+                MessageBox.Show(objException.Message);
             }
             finally {
                 Cursor.Current = Cursors.Default;
