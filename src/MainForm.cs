@@ -314,11 +314,10 @@ namespace FGX295_ArbitraryWaveform
             string data;
             int csv_len, i;
             int line_no;
-            string slog = str;                    // csv行のString変数代入
             string[] sp;                          // 分割用宣言
             char[] charSeparators = { ',' };      // 分割基準指定
 
-            sp = slog.Split(charSeparators);      // カンマ区切りで分割
+            sp = str.Split(charSeparators);       // カンマ区切りで分割
             // The grid keeps a trailing new-row placeholder, so RowCount - 1 is the index of the
             // row about to be filled.
             line_no = CsvDataTbl_dgv.RowCount - 1;
@@ -733,19 +732,18 @@ namespace FGX295_ArbitraryWaveform
         void GraphInterpolationViewSet(int pos)
         {
             GraphPage(1);
-            // ed_no is the 0-based row of the start number, and st_no is the 1-based end number,
+            // row_no is the 0-based row of the start number, and end_no is the 1-based end number,
             // so datano is the inclusive count of points.
-            int st_no = int.Parse(GraphEndNo_txt.Text);
-            int ed_no = int.Parse(GraphStartNo_txt.Text) - 1;
+            int end_no = int.Parse(GraphEndNo_txt.Text);
+            int row_no = int.Parse(GraphStartNo_txt.Text) - 1;
             int datano;
-            double xp, xl;
+            double xp, xl, yp, yl;
             double max_data = double.Parse(GraphMaxData_txt.Text);
             double min_data = double.Parse(GraphMinData_txt.Text);
-            datano = st_no - ed_no;
+            datano = end_no - row_no;
             if(datano < 2) {
                 return;
             }
-            double thedata = min_data;
             // Interpolation places points at both edges, which gives datano - 1 intervals across
             // 500 px. The step drawing below divides by datano instead, so each sample gets its
             // own step.
@@ -755,18 +753,18 @@ namespace FGX295_ArbitraryWaveform
             double ys = 160.0 / (max_data - min_data);
             xl = xp = 0.0;
             try {
-                max_data = min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
-                for (st_no = 0; st_no < datano; st_no++) {
-                    xp = st_no * xs;
-                    min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
-                    GraphLine(xp, 161 - min_data, xl, 161 - max_data, 1, 2);   // データグラフ表示
+                yl = (double.Parse(CsvDataTbl_dgv[pos, row_no].Value.ToString()) - min_data) * ys;
+                for (int cnt = 0; cnt < datano; cnt++) {
+                    xp = cnt * xs;
+                    yp = (double.Parse(CsvDataTbl_dgv[pos, row_no].Value.ToString()) - min_data) * ys;
+                    GraphLine(xp, 161 - yp, xl, 161 - yl, 1, 2);   // データグラフ表示
                     xl = xp;
-                    max_data = min_data;
-                    ed_no = ed_no + 1;
+                    yl = yp;
+                    row_no = row_no + 1;
                 }
             } catch {
                 GraphDataView_pbx.Refresh();
-                MessageBox.Show((ed_no+1).ToString() + "行目に実数値に変換できないデータがあります。\r\n\r\n値の修正を行うか、列の再選択を行って下さい。", "グラフ表示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show((row_no+1).ToString() + "行目に実数値に変換できないデータがあります。\r\n\r\n値の修正を行うか、列の再選択を行って下さい。", "グラフ表示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             GraphDataView_pbx.Refresh();
@@ -777,37 +775,36 @@ namespace FGX295_ArbitraryWaveform
         void GraphDataDigitViewSet(int pos)
         {
             GraphPage(1);
-            int st_no = int.Parse(GraphEndNo_txt.Text);
-            int ed_no = int.Parse(GraphStartNo_txt.Text) - 1;
+            int end_no = int.Parse(GraphEndNo_txt.Text);
+            int row_no = int.Parse(GraphStartNo_txt.Text) - 1;
             int datano;
-            double xp, xl;
+            double xp, xl, yp, yl;
             double max_data = double.Parse(GraphMaxData_txt.Text);
             double min_data = double.Parse(GraphMinData_txt.Text);
-            datano = st_no - ed_no;
+            datano = end_no - row_no;
             if (datano < 2) {
                 return;
             }
-            double thedata = min_data;
             double xs = 500.0 / datano;
             double ys = 160.0 / (max_data - min_data);
-            max_data = 0;
+            yl = 0;
             try {
-                for (st_no = 0; st_no < datano; st_no++) {
-                    xp = st_no * xs;
-                    xl = (st_no + 1) * xs;
-                    min_data = (double.Parse(CsvDataTbl_dgv[pos, ed_no].Value.ToString()) - thedata) * ys;
+                for (int cnt = 0; cnt < datano; cnt++) {
+                    xp = cnt * xs;
+                    xl = (cnt + 1) * xs;
+                    yp = (double.Parse(CsvDataTbl_dgv[pos, row_no].Value.ToString()) - min_data) * ys;
                     // A vertical riser joins each step to the previous level, except on the first
                     // sample.
-                    if (0 < st_no) {
-                        GraphLine(xp, 161 - min_data, xp, 161 - max_data, 1, 2);
+                    if (0 < cnt) {
+                        GraphLine(xp, 161 - yp, xp, 161 - yl, 1, 2);
                     }
-                    GraphLine(xp, 161 - min_data, xl, 161 - min_data, 1, 2);   // データグラフ表示
-                    max_data = min_data;
-                    ed_no = ed_no + 1;
+                    GraphLine(xp, 161 - yp, xl, 161 - yp, 1, 2);   // データグラフ表示
+                    yl = yp;
+                    row_no = row_no + 1;
                 }
             } catch {
                 GraphDataView_pbx.Refresh();
-                MessageBox.Show((ed_no + 1).ToString() + "行目に実数値に変換できないデータがあります。\r\n\r\n値の修正を行うか、列の再選択を行って下さい。", "グラフ表示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show((row_no + 1).ToString() + "行目に実数値に変換できないデータがあります。\r\n\r\n値の修正を行うか、列の再選択を行って下さい。", "グラフ表示", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
             GraphDataView_pbx.Refresh();
@@ -960,21 +957,21 @@ namespace FGX295_ArbitraryWaveform
             PeriodStep_txt.Enabled = PeriodStep_rd.Checked;
             PeriodOne_txt.Enabled = PeriodOne_rd.Checked;
             try {
-                double wave_no, hdat, ldat;
+                double period, hdat, ldat;
                 hdat = double.Parse(VoltHighDat_txt.Text);
                 ldat = double.Parse(VoltLowDat_txt.Text);
                 if (PeriodStep_rd.Checked) {
                     // In step mode the period is the per-step time multiplied by the data count.
                     // Example: 0.1 s with 1000 samples gives 100 s.
-                    wave_no = double.Parse(PeriodStep_txt.Text) * double.Parse(SelectMaxData_Get(0));
+                    period = double.Parse(PeriodStep_txt.Text) * double.Parse(SelectMaxData_Get(0));
                 } else {
-                    wave_no = double.Parse(PeriodOne_txt.Text);
+                    period = double.Parse(PeriodOne_txt.Text);
                 }
                 // The period must lie between 1e-7 s and 2000 s, and the voltages must pass the
                 // level check, before either send button is enabled. Any parse failure falls
                 // through to the disabled state.
-                if ((0.0000001 <= wave_no) && (wave_no <= 2000) && HighLow_VoltDataCheck(hdat, ldat)) {
-                    PeriodSet_lbl.Text = wave_no.ToString("G");
+                if ((0.0000001 <= period) && (period <= 2000) && HighLow_VoltDataCheck(hdat, ldat)) {
+                    PeriodSet_lbl.Text = period.ToString("G");
                     if (PeriodSet_lbl.Text != "0") {
                         ParametersSend_bt.Enabled = true;
                         Pattern_Parameters_Send_bt.Enabled = true;
@@ -1070,7 +1067,7 @@ namespace FGX295_ArbitraryWaveform
             short nv;                                       // 送信データ変換用基本２バイトデータ
             int pos;
             double min_data;
-            double wk_max_data, wk_min_data;
+            double wk_max_data, wk_scale;
             try {
                 pos = ColumnSelect_lst.SelectedIndex;
                 min_data = double.Parse(SelectMaxData_Get(4));
@@ -1079,11 +1076,11 @@ namespace FGX295_ArbitraryWaveform
                 // Scale factor mapping the span from min to max onto 16382 steps, so min maps to
                 // -8191 and max to +8191 after the offset below. Example: min 0, max 5 gives
                 // 3276.4 per unit, and a sample of 2.5 becomes 8191 - 8191 = 0.
-                wk_min_data = (8191.0 * 2) / (wk_max_data - min_data);
+                wk_scale = (8191.0 * 2) / (wk_max_data - min_data);
 
                 while (0 < no) {
                     nvc = double.Parse(CsvDataTbl_dgv[pos, ndx].Value.ToString());
-                    nvc = (nvc - min_data) * wk_min_data;
+                    nvc = (nvc - min_data) * wk_scale;
                     nvc -= 8191.0;
                     // The clamps keep every code within -8191..8191 even when a sample lies outside
                     // the min/max used for scaling, and the cast to short then truncates toward zero.
@@ -1158,10 +1155,10 @@ namespace FGX295_ArbitraryWaveform
                     Fgx295_HighLow_VoltSet(1, hdat);     // Fgx295にHigh電圧を内部保存
                 }
 
-                double gdat = double.Parse(PeriodSet_lbl.Text);
+                double period = double.Parse(PeriodSet_lbl.Text);
                 // The instrument is given a frequency, so the period in seconds is inverted.
                 // Example: 0.5 s gives "FREQuency 2".
-                UsbData_Write("FREQuency " + (1 / gdat).ToString("G") + "\n"); // FGX295に周期データ送信
+                UsbData_Write("FREQuency " + (1 / period).ToString("G") + "\n"); // FGX295に周期データ送信
 
                 UsbData_Write("OUTPut:POLarity NORM\n");    // 出力をノーマルにする
             } catch { ; }
@@ -1231,7 +1228,7 @@ namespace FGX295_ArbitraryWaveform
             catch { ; }
         }
 
-        bool FG295_ResourcSession_set(string msg)
+        bool FG295_ResourcSession_set(string res_name)
         {
             bool chk = true;
             ///
@@ -1240,7 +1237,7 @@ namespace FGX295_ArbitraryWaveform
             Cursor.Current = Cursors.WaitCursor;
             try {
                 try {
-                    s_mbSession = (MessageBasedSession)ResourceManager.GetLocalManager().Open(msg);
+                    s_mbSession = (MessageBasedSession)ResourceManager.GetLocalManager().Open(res_name);
                 } catch { chk = false; }
             } finally { Cursor.Current = Cursors.Default; }
             if (!chk) {
