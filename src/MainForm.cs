@@ -1194,7 +1194,7 @@ namespace FGX295_ArbitraryWaveform
         }
 
         ///========================
-        /// VISA控制
+        /// VISA制御
         ///=======================
         private void NiVisa_Connect_bt_Click(object sender, EventArgs e)
         {
